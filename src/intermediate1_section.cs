@@ -1,0 +1,79 @@
+using UnityEngine;
+using System.Collections;
+
+/// <summary>
+/// First intermediate stop: stopping with the throttle at 0 shows two passengers and a camera,
+/// marks the stop cleared, and restores the slider after 5 seconds.
+/// </summary>
+public class intermediate1_section : MonoBehaviour
+{
+
+    public UnityEngine.UI.Slider Slide;
+    public GameObject SLide;
+    public static bool inter1_cleared;
+
+
+    private GameObject s1;
+    private GameObject s2;
+    public GameObject cam;
+    public GameObject c1;
+    // Use this for initialization
+    void Start()
+    {
+        inter1_cleared = false;
+
+
+        // Both passengers must be active when Find runs; they are hidden right after and shown
+        // again when the train stops.
+        s1 = GameObject.Find("man1");
+        s2 = GameObject.Find("woman1");
+
+
+        s1.gameObject.SetActive(false);
+        s2.gameObject.SetActive(false);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+
+
+    }
+
+
+    void OnTriggerStay(Collider col)
+    {
+     
+        if (col.gameObject.tag == "Player")
+        {
+            print(col.gameObject.tag);
+            // There is no count guard here, so every physics step at rest inside the zone starts
+            // another 5 second coroutine.
+            if (Slide.value == 0)
+            {
+                cam.SetActive(true);
+                s1.gameObject.SetActive(true);
+                s2.gameObject.SetActive(true);
+                print(inter1_cleared);
+                SLide.SetActive(false);
+                inter1_cleared = true;
+                print(Slide.value);
+
+                StartCoroutine(start_game());
+            }
+        }
+    }
+    /// <summary>
+    /// Waits on game time; it hides c1 but leaves cam and the passengers active.
+    /// </summary>
+    IEnumerator start_game()
+    {
+
+        yield return new WaitForSeconds(5);
+        SLide.SetActive(true);
+
+        c1.SetActive(false);
+    }
+
+}
