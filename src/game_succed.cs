@@ -74,6 +74,7 @@ public class game_succed : MonoBehaviour
                 cam.SetActive(true);
 				SLide.SetActive (false);
 				drop_man = true;
+				game_cleared = true;
 				print (Slide.value);
             }
 		}
