@@ -52,7 +52,7 @@ public static class Host
         Application.Step();
     }
 
-    /// <summary>A scene loaded in the last frame runs its first frame (Start) before the user can tap it, as in Unity.</summary>
+    /// <summary>A scene loaded in the last frame runs its first frame before the user can tap it, as its first frame shows in Unity.</summary>
     static void FirstFrame()
     {
         if (loaded) Frame();

@@ -78,24 +78,21 @@ namespace UnityEngine
                     if (g.activeInHierarchy) b.Wake();
         }
 
-        /// <summary>One frame: game time moves on by a frame's scaled time, physics while time runs, Start and Update, coroutines, Destroy, then a pending scene load.</summary>
+        /// <summary>
+        /// One frame: game time moves on by a frame's scaled time, Start, physics while time runs,
+        /// Update, coroutines, Destroy, then a pending scene load. What became live in the frame of
+        /// a running scene starts at its end, before the host's next input, as Unity starts it
+        /// before the next frame's input; a new scene starts in its first frame.
+        /// </summary>
         public static void Step()
         {
             clock += Time.deltaTime * Time.timeScale;
+            StartLive();
             if (Time.timeScale > 0) Physics();
-            var all = scene.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
-            foreach (var b in all)
-                if (Live(b) && !b.started)
-                {
-                    b.started = true;
-                    Send(b, "Start");
-                }
-            foreach (var b in all)
+            foreach (var b in Behaviours())
                 if (Live(b) && b.started) Send(b, "Update");
             foreach (var r in routines.ToList())
-            {
                 if (routines.Contains(r) && clock >= r.resume - 1e-6) Advance(r);
-            }
             foreach (var d in doomed)
                 foreach (var g in scene.Where(g => g.IsUnder(d)).ToList())
                 {
@@ -111,6 +108,22 @@ namespace UnityEngine
                 next = -1;
                 Load(index);
             }
+            else StartLive();
+        }
+
+        static List<MonoBehaviour> Behaviours()
+        {
+            return scene.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+        }
+
+        static void StartLive()
+        {
+            foreach (var b in Behaviours())
+                if (Live(b) && !b.started)
+                {
+                    b.started = true;
+                    Send(b, "Start");
+                }
         }
 
         static bool Live(MonoBehaviour b)
