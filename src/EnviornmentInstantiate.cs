@@ -43,7 +43,7 @@ public class EnviornmentInstantiate : MonoBehaviour
 
     public void generateObject()
     {
-        if (counter == counter)
+        if (counter == 0)
         {
             // Each scene index has its own hard-coded spawn point; a value outside 0 to 4 spawns
             // nothing.
@@ -53,8 +53,6 @@ public class EnviornmentInstantiate : MonoBehaviour
 
                 GameObject enviornment = Instantiate(enviornmentGenerator, vector, Quaternion.identity);
 
-                // counter only goes up and is never read for a decision here, so repeat triggers
-                // keep spawning more copies.
                 counter++;
             }
             if (whichSceneGenerator == 1)
