@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
+using Object = UnityEngine.Object;
 
 // The game keeps its state in static fields, so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -46,5 +49,12 @@ public class Play
     public static bool On(string name)
     {
         return GameObject.Find(name) != null;
+    }
+
+    public static float Throttle { get { return Object.FindObjectsOfType<Slider>()[0].value; } }
+
+    public static int Count(string text, string line)
+    {
+        return Regex.Matches(text, Regex.Escape(line)).Count;
     }
 }
