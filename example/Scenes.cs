@@ -118,13 +118,13 @@ public static class Scenes
         Button("back", null, choice);
     }
 
-    static GameObject Train(string name, out GameObject cam)
+    static GameObject Train(string name, string camName, out GameObject cam)
     {
         var train = Obj(name, null, false);
         train.tag = "Player";
         train.AddComponent<Rigidbody>();
         train.AddComponent<Collider>().size = new Vector3(2, 2, 4);
-        cam = Cam(name == "train1" ? "cam1" : "cam2", train);
+        cam = Cam(camName, train);
         return train;
     }
 
@@ -133,8 +133,8 @@ public static class Scenes
     {
         var gm = Obj("game_manager").AddComponent<game_manager>();
         gm.ad = gm.gameObject.AddComponent<AudioSource>();
-        gm.player1 = Train("train1", out gm.cam1);
-        gm.player2 = Train("train2", out gm.cam2);
+        gm.player1 = Train("train1", "cam1", out gm.cam1);
+        gm.player2 = Train("train2", "cam2", out gm.cam2);
         gm.game_canvas = Obj("game_canvas");
         var changer = gm.game_canvas.AddComponent<camerachanger>();
         changer.cameras = new[] { "front_cam", "side_cam", "top_cam" }.Select(n => Cam(n, null, true).GetComponent<Camera>()).ToArray();
