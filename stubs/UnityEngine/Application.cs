@@ -73,7 +73,13 @@ namespace UnityEngine
             levels[index].build();
             loading = false;
             if (sceneLoaded != null) sceneLoaded(loadedLevelName);
-            foreach (var g in scene.ToList())
+            Awaken(scene.ToList());
+        }
+
+        /// <summary>Awake on each behaviour of these objects that is active in hierarchy when its turn comes.</summary>
+        internal static void Awaken(List<GameObject> objects)
+        {
+            foreach (var g in objects)
                 foreach (var b in g.components.OfType<MonoBehaviour>().ToList())
                     if (g.activeInHierarchy) b.Wake();
         }

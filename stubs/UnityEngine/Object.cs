@@ -66,11 +66,7 @@ namespace UnityEngine
         /// <summary>Awake on each behaviour here and below that is active in hierarchy for the first time.</summary>
         internal void Wake()
         {
-            if (Application.loading) return;
-            foreach (var g in Application.scene.ToList())
-                if (g.IsUnder(this))
-                    foreach (var b in g.components.OfType<MonoBehaviour>().ToList())
-                        if (g.activeInHierarchy) b.Wake();
+            if (!Application.loading) Application.Awaken(Application.scene.Where(g => g.IsUnder(this)).ToList());
         }
 
         internal bool IsUnder(GameObject root)
