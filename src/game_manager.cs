@@ -130,6 +130,11 @@ public class game_manager : MonoBehaviour
 		clip_one = Resources.Load ("Sounds/Train Whistle-SoundBible.com-458982136", typeof(AudioClip)) as AudioClip;
 		
 		game_canvas.SetActive (false);
+        // A restart after clearing level 5 finds i at 6; there is no level 6, so level 5 plays again.
+        if (i > 5)
+        {
+            i = 5;
+        }
         // Writes i first and reads it straight back, so the stored level always equals i here; for
         // example, with i at 5 only the level5 objects are enabled.
         PlayerPrefs.SetInt("level", i);

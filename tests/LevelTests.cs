@@ -126,6 +126,8 @@ public class LevelTests
         Assert.True(Play.On("v_scene"));
         play.Do("click level_1", "goto game_succed", "click home");
         Assert.Equal(0, Application.loadedLevel);
+        Play.Level("level_5", 1, "g4").Do("goto game_succed", "click restart");
+        Assert.True(Play.On("level5"));
     }
 
     [Fact]
