@@ -17,6 +17,7 @@ public class intermediate1_section : MonoBehaviour
     private GameObject s2;
     public GameObject cam;
     public GameObject c1;
+    private int count;
     // Use this for initialization
     void Start()
     {
@@ -48,9 +49,7 @@ public class intermediate1_section : MonoBehaviour
         if (col.gameObject.tag == "Player")
         {
             print(col.gameObject.tag);
-            // There is no count guard here, so every physics step at rest inside the zone starts
-            // another 5 second coroutine.
-            if (Slide.value == 0)
+            if (Slide.value == 0 && count < 1)
             {
                 cam.SetActive(true);
                 s1.gameObject.SetActive(true);
@@ -61,11 +60,13 @@ public class intermediate1_section : MonoBehaviour
                 print(Slide.value);
 
                 StartCoroutine(start_game());
+
+                count++;
             }
         }
     }
     /// <summary>
-    /// Waits on game time; it hides c1 but leaves cam and the passengers active.
+    /// Waits on game time; it hides c1 and cam but leaves the passengers active.
     /// </summary>
     IEnumerator start_game()
     {
@@ -74,6 +75,7 @@ public class intermediate1_section : MonoBehaviour
         SLide.SetActive(true);
 
         c1.SetActive(false);
+        cam.SetActive(false);
     }
 
 }
