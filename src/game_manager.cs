@@ -76,14 +76,14 @@ public class game_manager : MonoBehaviour
 	    
 	   
 
-        // train_selection.t picks which player and camera pair is live; any value other than 0 or
+        // train_selection.train picks which player and camera pair is live; any value other than 0 or
         // 1 leaves both inactive.
-        if (train_selection.t == 0) {
+        if (train_selection.train == 0) {
 			player1.SetActive(true);
 			cam1.SetActive(true);
 		}
 
-		if (train_selection.t == 1) {
+		if (train_selection.train == 1) {
 			player2.SetActive(true);
 			cam2.SetActive(true);
 		}
@@ -191,11 +191,11 @@ public class game_manager : MonoBehaviour
 			active_camera = true;
 			game_canvas.SetActive (true);
 			cam_btn.SetActive(false);
-		if(train_selection.t==0)
+		if(train_selection.train==0)
 		{
 			cam1.SetActive(true);
 		}
-		if (train_selection.t == 1)
+		if (train_selection.train == 1)
 		{
 			cam2.SetActive(true);
 		}
@@ -221,10 +221,10 @@ public class game_manager : MonoBehaviour
 				pause_btn.SetActive (false);
 				horn_btn.SetActive (false);
 				camer.SetActive (false);
-				if (train_selection.t == 0) {
+				if (train_selection.train == 0) {
 					cam1.SetActive (false);
 				}
-				if (train_selection.t == 1) {
+				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
 				print ("clear");
@@ -256,10 +256,10 @@ public class game_manager : MonoBehaviour
 				pause_btn.SetActive (false);
 				horn_btn.SetActive (false);
 				camer.SetActive (false);
-					if (train_selection.t == 0) {
+					if (train_selection.train == 0) {
 						cam1.SetActive (false);
 					}
-					if (train_selection.t == 1) {
+					if (train_selection.train == 1) {
 						cam2.SetActive (false);
 					}
 			}
@@ -278,10 +278,10 @@ public class game_manager : MonoBehaviour
 				horn_btn.SetActive (false);
 				// This scene's success and fail branches leave camer active, unlike the other four
 				// scenes.
-				if (train_selection.t == 0) {
+				if (train_selection.train == 0) {
 					cam1.SetActive (false);
 				}
-				if (train_selection.t == 1) {
+				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
 
@@ -307,10 +307,10 @@ public class game_manager : MonoBehaviour
                 failed_panel.SetActive (true);
 				pause_btn.SetActive (false);
 				horn_btn.SetActive (false);
-				if (train_selection.t == 0) {
+				if (train_selection.train == 0) {
 					cam1.SetActive (false);
 				}
-				if (train_selection.t == 1) {
+				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
 			}
@@ -330,10 +330,10 @@ public class game_manager : MonoBehaviour
 				pause_btn.SetActive (false);
 				horn_btn.SetActive (false);
 				camer.SetActive (false);
-				if (train_selection.t == 0) {
+				if (train_selection.train == 0) {
 					cam1.SetActive (false);
 				}
-				if (train_selection.t == 1) {
+				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
                 if (add_counter == 0)
@@ -358,10 +358,10 @@ public class game_manager : MonoBehaviour
 				pause_btn.SetActive (false);
 				horn_btn.SetActive (false);
 				camer.SetActive (false);
-				if (train_selection.t == 0) {
+				if (train_selection.train == 0) {
 					cam1.SetActive (false);
 				}
-				if (train_selection.t == 1) {
+				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
 			}
@@ -379,10 +379,10 @@ public class game_manager : MonoBehaviour
 				pause_btn.SetActive (false);
 				horn_btn.SetActive (false);
 				camer.SetActive (false);
-				if (train_selection.t == 0) {
+				if (train_selection.train == 0) {
 					cam1.SetActive (false);
 				}
-				if (train_selection.t == 1) {
+				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
                 if (add_counter == 0)
@@ -407,10 +407,10 @@ public class game_manager : MonoBehaviour
 				pause_btn.SetActive (false);
 				horn_btn.SetActive (false);
 				camer.SetActive (false);
-				if (train_selection.t == 0) {
+				if (train_selection.train == 0) {
 					cam1.SetActive (false);
 				}
-				if (train_selection.t == 1) {
+				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
 			}
@@ -428,10 +428,10 @@ public class game_manager : MonoBehaviour
 				pause_btn.SetActive (false);
 				horn_btn.SetActive (false);
 				camer.SetActive (false);
-				if (train_selection.t == 0) {
+				if (train_selection.train == 0) {
 					cam1.SetActive (false);
 				}
-				if (train_selection.t == 1) {
+				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
                 if (add_counter == 0)
@@ -455,10 +455,10 @@ public class game_manager : MonoBehaviour
 				pause_btn.SetActive (false);
 				horn_btn.SetActive (false);
 				camer.SetActive (false);
-				if (train_selection.t == 0) {
+				if (train_selection.train == 0) {
 					cam1.SetActive (false);
 				}
-				if (train_selection.t == 1) {
+				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
 			}
@@ -637,10 +637,10 @@ public class game_manager : MonoBehaviour
 		pause_btn.SetActive (true);
 		slider_btn.SetActive (true);
 		horn_btn.SetActive (true);
-		if (train_selection.t == 0) {
+		if (train_selection.train == 0) {
 			cam1.SetActive (true);
 		}
-		if (train_selection.t == 1) {
+		if (train_selection.train == 1) {
 			cam2.SetActive (true);
 		}
 	}
@@ -697,10 +697,10 @@ public class game_manager : MonoBehaviour
 		paused_panel.SetActive (true);
 		slider_btn.SetActive (false);
 		horn_btn.SetActive (false);
-		if (train_selection.t == 0) {
+		if (train_selection.train == 0) {
 			cam1.SetActive (false);
 		}
-		if (train_selection.t == 1) {
+		if (train_selection.train == 1) {
 			cam2.SetActive (false);
 		}
 	}

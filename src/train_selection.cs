@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class train_selection : MonoBehaviour {
-	public static int t;
+	public static int train;
 	private GameObject train_lock;
 
 	public GameObject text_show;
@@ -27,12 +27,12 @@ public class train_selection : MonoBehaviour {
 	}
 	public void train_1()
 	{
-		t = 0;
+		train = 0;
 		Application.LoadLevel (Application.loadedLevel + 1);
 	}
 	public void train_2()
 	{
-		t = 1;
+		train = 1;
 		Application.LoadLevel (Application.loadedLevel + 1);
 	}
 

@@ -54,12 +54,12 @@ public class MenuTests
         Assert.False(Play.On("train2_lock"));
         Assert.False(Play.On("text_show"));
         play.Do("click train_2");
-        Assert.Equal(1, train_selection.t);
+        Assert.Equal(1, train_selection.train);
         Assert.Equal(3, Application.loadedLevel);
         play.Do("click back", "click back");
         Assert.Equal(1, Application.loadedLevel);
         new Play(2).Do("click train_1");
-        Assert.Equal(0, train_selection.t);
+        Assert.Equal(0, train_selection.train);
         Assert.Equal(3, Application.loadedLevel);
     }
 
