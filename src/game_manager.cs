@@ -13,7 +13,7 @@ public class game_manager : MonoBehaviour
     /// Level number that Start writes to the "level" pref; it is static, so the increment on a
     /// clear survives scene reloads within one session.
     /// </summary>
-    public static int i = 5;
+    public static int current_level = 5;
 
     public GameObject game_canvas;
 	/// <summary>
@@ -130,14 +130,15 @@ public class game_manager : MonoBehaviour
 		clip_one = Resources.Load ("Sounds/Train Whistle-SoundBible.com-458982136", typeof(AudioClip)) as AudioClip;
 		
 		game_canvas.SetActive (false);
-        // A restart after clearing level 5 finds i at 6; there is no level 6, so level 5 plays again.
-        if (i > 5)
+        // A restart after clearing level 5 finds current_level at 6; there is no level 6, so level 5
+        // plays again.
+        if (current_level > 5)
         {
-            i = 5;
+            current_level = 5;
         }
-        // Writes i first and reads it straight back, so the stored level always equals i here; for
-        // example, with i at 5 only the level5 objects are enabled.
-        PlayerPrefs.SetInt("level", i);
+        // Writes current_level first and reads it straight back, so the stored level always equals
+        // current_level here; for example, with current_level at 5 only the level5 objects are enabled.
+        PlayerPrefs.SetInt("level", current_level);
         if (PlayerPrefs.GetInt("level")==1)
         {
             print("level_1");
@@ -210,10 +211,10 @@ public class game_manager : MonoBehaviour
 
 		if (Application.loadedLevelName == "village_terrain") {
 			if (game_succed.game_cleared) {
-				// count_level keeps i from rising more than once per scene load while game_cleared
-				// stays true across frames.
+				// count_level keeps current_level from rising more than once per scene load while
+				// game_cleared stays true across frames.
 				if (count_level == 0) {
-                    i++;
+                    current_level++;
 					count_level++;
 				}
 				vilage_gamesuced = true;
@@ -270,7 +271,7 @@ public class game_manager : MonoBehaviour
 			if (game_succed.game_cleared) {
 				iseland_gamesuced = true;
 				if (count_level == 0) {
-                    i++;
+                    current_level++;
 					count_level++;
 				}
 				suced_panel.SetActive (true);
@@ -323,7 +324,7 @@ public class game_manager : MonoBehaviour
 			if (game_succed.game_cleared) {
 				desert_gamesuced = true;
 				if (count_level == 0) {
-                    i++;
+                    current_level++;
 					count_level++;
 				}
 				suced_panel.SetActive (true);
@@ -372,7 +373,7 @@ public class game_manager : MonoBehaviour
 			if (game_succed.game_cleared) {
 				city_gamesuced = true;
 				if (count_level == 0) {
-                    i++;
+                    current_level++;
 					count_level++;
 				}
 				suced_panel.SetActive (true);
@@ -421,7 +422,7 @@ public class game_manager : MonoBehaviour
 			if (game_succed.game_cleared) {
 				snow_gamesuced = true;
 				if (count_level == 0) {
-                    i++;
+                    current_level++;
 					count_level++;
 				}
 				suced_panel.SetActive (true);
@@ -469,8 +470,8 @@ public class game_manager : MonoBehaviour
 		// desert, j city, k snow); clearing level 3 in the desert sets "i3" to 1. These writes
 		// repeat every frame after a clear.
 		if (Application.loadedLevelName == "village_terrain" &&   vilage_gamesuced==true) {
-			// Reads the "level" pref saved at Start, not i, which has already been incremented on
-			// this clear.
+			// Reads the "level" pref saved at Start, not current_level, which has already been
+			// incremented on this clear.
 			if (PlayerPrefs.GetInt ("level") == 1) {
 				PlayerPrefs.SetInt("g1",1);
 			}

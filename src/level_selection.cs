@@ -188,7 +188,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=1;
+		game_manager.current_level=1;
 		Application.LoadLevel("village_terrain");
 	}
 	
@@ -197,7 +197,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=2;
+		game_manager.current_level=2;
 		Application.LoadLevel("village_terrain");
 		
 	}
@@ -206,14 +206,14 @@ public class level_selection : MonoBehaviour {
 	{ 
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=3;
+		game_manager.current_level=3;
 		Application.LoadLevel("village_terrain");
 	}
 	public void level_4()
 	{
 		loading_pan.SetActive (true); 
 		ADManager.showInterstitial = true;
-		game_manager.i=4;
+		game_manager.current_level=4;
 		Application.LoadLevel("village_terrain");
 	}
 	
@@ -221,7 +221,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=5;
+		game_manager.current_level=5;
 		Application.LoadLevel("village_terrain");
 	}
 	
@@ -229,7 +229,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=1;
+		game_manager.current_level=1;
 		Application.LoadLevel("iseland_scene");
 	}
 	
@@ -238,7 +238,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=2;
+		game_manager.current_level=2;
 		Application.LoadLevel("iseland_scene");
 		
 	}
@@ -247,14 +247,14 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=3;
+		game_manager.current_level=3;
 		Application.LoadLevel("iseland_scene");
 	}
 	public void leve2_4()
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=4;
+		game_manager.current_level=4;
 		Application.LoadLevel("iseland_scene");
 	}
 	
@@ -262,7 +262,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=5;
+		game_manager.current_level=5;
 		Application.LoadLevel("iseland_scene");
 	}
 	
@@ -270,7 +270,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=1;
+		game_manager.current_level=1;
 		Application.LoadLevel("Desert_scene");
 	}
 	
@@ -279,7 +279,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=2;
+		game_manager.current_level=2;
 		Application.LoadLevel("Desert_scene");
 		
 	}
@@ -288,14 +288,14 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=3;
+		game_manager.current_level=3;
 		Application.LoadLevel("Desert_scene");
 	}
 	public void leve3_4()
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=4;
+		game_manager.current_level=4;
 		Application.LoadLevel("Desert_scene");
 	}
 	
@@ -303,7 +303,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=5;
+		game_manager.current_level=5;
 		Application.LoadLevel("Desert_scene");
 	}
 	
@@ -311,7 +311,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=1;
+		game_manager.current_level=1;
 		Application.LoadLevel("city_scene");
 	}
 	
@@ -320,7 +320,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=2;
+		game_manager.current_level=2;
 		Application.LoadLevel("city_scene");
 		
 	}
@@ -329,14 +329,14 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=3;
+		game_manager.current_level=3;
 		Application.LoadLevel("city_scene");
 	}
 	public void leve4_4()
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=4;
+		game_manager.current_level=4;
 		Application.LoadLevel("city_scene");
 	}
 	
@@ -344,7 +344,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=5;
+		game_manager.current_level=5;
 		Application.LoadLevel("city_scene");
 	}
 	
@@ -352,7 +352,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=1;
+		game_manager.current_level=1;
 		Application.LoadLevel("snow_scene");
 	}
 	
@@ -361,7 +361,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=2;
+		game_manager.current_level=2;
 		Application.LoadLevel("snow_scene");
 		
 	}
@@ -370,14 +370,14 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=3;
+		game_manager.current_level=3;
 		Application.LoadLevel("snow_scene");
 	}
 	public void leve5_4()
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=4;
+		game_manager.current_level=4;
 		Application.LoadLevel("snow_scene");
 	}
 	
@@ -385,7 +385,7 @@ public class level_selection : MonoBehaviour {
 	{
 		loading_pan.SetActive (true);
 		ADManager.showInterstitial = true;
-		game_manager.i=5;
+		game_manager.current_level=5;
 		Application.LoadLevel("snow_scene");
 	} 
 }

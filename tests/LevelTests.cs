@@ -31,12 +31,12 @@ public class LevelTests
         play.Do("wait 9", "slider 1", "goto game_succed", "wait 1");
         Assert.False(Play.On("man"));
         Assert.False(Play.On("suced_panel"));
-        Assert.Equal(1, game_manager.i);
+        Assert.Equal(1, game_manager.current_level);
         Assert.Equal(0, PlayerPrefs.GetInt("g1"));
         play.Do("slider 0", "wait 2");
         foreach (var seen in new[] { "man", "woman2222", "drop_cam", "suced_panel" }) Assert.True(Play.On(seen));
         Assert.False(Play.On("pause_btn"));
-        Assert.Equal(2, game_manager.i);
+        Assert.Equal(2, game_manager.current_level);
         Assert.Equal(1, PlayerPrefs.GetInt("g1"));
         Assert.Equal(1, Play.Count(play.Output, "[ad] Cleared ad"));
         Assert.Equal(1, Play.Count(play.Output, "[ad] show large banner large"));
@@ -51,7 +51,7 @@ public class LevelTests
     {
         Play.Level(level, 1, unlock).Do("goto game_succed");
         Assert.True(Play.On("suced_panel"));
-        Assert.Equal(2, game_manager.i);
+        Assert.Equal(2, game_manager.current_level);
         Assert.Equal(1, PlayerPrefs.GetInt(key));
         Assert.Equal(0, PlayerPrefs.GetInt("g1"));
     }
@@ -113,7 +113,7 @@ public class LevelTests
     {
         var play = Play.Level();
         play.Do("goto game_failed", "click replay");
-        Assert.Equal(1, game_manager.i);
+        Assert.Equal(1, game_manager.current_level);
         Assert.True(Play.On("level1"));
         Assert.False(Play.On("failed_panel"));
         play.Do("goto game_succed", "click restart");

@@ -90,7 +90,7 @@ public class MenuTests
         foreach (var other in new[] { "i_scene", "d_scene", "c_scene", "s_scene" }) Assert.False(Play.On(other));
         play.Do("click level_1");
         Assert.Equal("village_terrain", Application.loadedLevelName);
-        Assert.Equal(1, game_manager.i);
+        Assert.Equal(1, game_manager.current_level);
         new Play(3).Do("click village_seclection", "click back");
         Assert.Equal(3, Application.loadedLevel);
     }
@@ -108,7 +108,7 @@ public class MenuTests
         Assert.Equal(4, Application.loadedLevel);
         PlayerPrefs.SetInt(key, 1);
         play.Do("wait 0.05", "click " + level);
-        Assert.Equal(level[level.Length - 1] - '0', game_manager.i);
+        Assert.Equal(level[level.Length - 1] - '0', game_manager.current_level);
         Assert.NotEqual(4, Application.loadedLevel);
     }
 
