@@ -33,11 +33,11 @@ public class game_manager : MonoBehaviour
     public GameObject level_4;
     public GameObject level_5;
 
-    private GameObject leve2_1;
-    private GameObject leve2_2;
-    private GameObject leve2_3;
-    private GameObject leve2_4;
-    private GameObject leve2_5;
+    private GameObject level1_root;
+    private GameObject level2_root;
+    private GameObject level3_root;
+    private GameObject level4_root;
+    private GameObject level5_root;
 
     public GameObject pause_btn;
 	public GameObject slider_btn;
@@ -70,7 +70,7 @@ public class game_manager : MonoBehaviour
     /// Limits each scene load to one Cleared or Failed ad call plus one large banner, even though
     /// Update sees the flag on every frame.
     /// </summary>
-    private int add_counter;
+    private int ad_counter;
     void Awake()
 	{
 	    
@@ -90,17 +90,17 @@ public class game_manager : MonoBehaviour
 
         // GameObject.Find only returns active objects, so these lookups run in Awake while all
         // five level roots are still active, before they are turned off below.
-        leve2_1 = GameObject.Find("level1");
-        leve2_2 = GameObject.Find("level2");
-        leve2_3 = GameObject.Find("level3");
-        leve2_4 = GameObject.Find("level4");
-        leve2_5 = GameObject.Find("level5");
+        level1_root = GameObject.Find("level1");
+        level2_root = GameObject.Find("level2");
+        level3_root = GameObject.Find("level3");
+        level4_root = GameObject.Find("level4");
+        level5_root = GameObject.Find("level5");
 
-        leve2_1.gameObject.SetActive(false);
-        leve2_2.gameObject.SetActive(false);
-        leve2_3.gameObject.SetActive(false);
-        leve2_4.gameObject.SetActive(false);
-        leve2_5.gameObject.SetActive(false);
+        level1_root.gameObject.SetActive(false);
+        level2_root.gameObject.SetActive(false);
+        level3_root.gameObject.SetActive(false);
+        level4_root.gameObject.SetActive(false);
+        level5_root.gameObject.SetActive(false);
        
 	
 
@@ -142,32 +142,32 @@ public class game_manager : MonoBehaviour
         if (PlayerPrefs.GetInt("level")==1)
         {
             print("level_1");
-            leve2_1.gameObject.SetActive(true);
+            level1_root.gameObject.SetActive(true);
 
             level_1.SetActive(true);
         }
         if (PlayerPrefs.GetInt("level") == 2)
         {
             print("level_2");
-            leve2_2.gameObject.SetActive(true);
+            level2_root.gameObject.SetActive(true);
             level_2.SetActive(true);
         }
         if (PlayerPrefs.GetInt("level") == 3)
         {
             print("level_3");
-            leve2_3.gameObject.SetActive(true);
+            level3_root.gameObject.SetActive(true);
             level_3.SetActive(true);
         }
         if (PlayerPrefs.GetInt("level") == 4)
         {
             print("level_4");
-            leve2_4.gameObject.SetActive(true);
+            level4_root.gameObject.SetActive(true);
             level_4.SetActive(true);
         }
         if (PlayerPrefs.GetInt("level") == 5)
         {
             print("level_5");
-            leve2_5.gameObject.SetActive(true);
+            level5_root.gameObject.SetActive(true);
             level_5.SetActive(true);
         }
 
@@ -207,7 +207,6 @@ public class game_manager : MonoBehaviour
 	/// stays set.
 	/// </summary>
 	void Update(){
-		bool a = true;
 
 		if (Application.loadedLevelName == "village_terrain") {
 			if (game_succed.game_cleared) {
@@ -231,27 +230,27 @@ public class game_manager : MonoBehaviour
 				print ("clear");
 
 
-                if (add_counter == 0)
+                if (ad_counter == 0)
                 {
                     ADManager.Cleared();
                     ADManager.ShowNativeBanner_Large(280, 250, 7, "large");
-                    add_counter++;
+                    ad_counter++;
                 }
             }
 			// Not an else branch: if both flags are set, the win and fail panels both open, and
-			// add_counter lets only the first branch reach the ads.
+			// ad_counter lets only the first branch reach the ads.
 			if (game_failed.level_failed) {
 				
 				print ("fail");
                  
-                if (add_counter == 0)
+                if (ad_counter == 0)
                 {
                     ADManager.Failed();
                     ADManager.ShowNativeBanner_Large(280, 250, 7, "large");
-                    add_counter++;
+                    ad_counter++;
                 }
 
-                print(game_failed.level_failed == a);
+                print(game_failed.level_failed);
 
                 failed_panel.SetActive (true);
 				pause_btn.SetActive (false);
@@ -286,24 +285,24 @@ public class game_manager : MonoBehaviour
 					cam2.SetActive (false);
 				}
 
-                if (add_counter == 0)
+                if (ad_counter == 0)
                 {
                     ADManager.Cleared();
                     ADManager.ShowNativeBanner_Large(280, 250, 7, "large");
-                    add_counter++;
+                    ad_counter++;
                 }
 
             }
 			if (game_failed.level_failed) {
 
-                if (add_counter == 0)
+                if (ad_counter == 0)
                 {
                     ADManager.Failed();
                     ADManager.ShowNativeBanner_Large(280, 250, 7, "large");
-                    add_counter++;
+                    ad_counter++;
                 }
 
-                print(game_failed.level_failed == a);
+                print(game_failed.level_failed);
 
                 failed_panel.SetActive (true);
 				pause_btn.SetActive (false);
@@ -337,23 +336,23 @@ public class game_manager : MonoBehaviour
 				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
-                if (add_counter == 0)
+                if (ad_counter == 0)
                 {
                     ADManager.Cleared();
                     ADManager.ShowNativeBanner_Large(280, 250, 7, "large");
-                    add_counter++;
+                    ad_counter++;
                 }
             }
 			if (game_failed.level_failed) {
 
-                if (add_counter == 0)
+                if (ad_counter == 0)
                 {
                     ADManager.Failed();
                     ADManager.ShowNativeBanner_Large(280, 250, 7, "large");
-                    add_counter++;
+                    ad_counter++;
                 }
 
-                print(game_failed.level_failed == a);
+                print(game_failed.level_failed);
 
                 failed_panel.SetActive (true);
 				pause_btn.SetActive (false);
@@ -386,23 +385,23 @@ public class game_manager : MonoBehaviour
 				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
-                if (add_counter == 0)
+                if (ad_counter == 0)
                 {
                     ADManager.Cleared();
                     ADManager.ShowNativeBanner_Large(280, 250, 7, "large");
-                    add_counter++;
+                    ad_counter++;
                 }
             }
 			if (game_failed.level_failed) {
 
-                if (add_counter == 0)
+                if (ad_counter == 0)
                 {
                     ADManager.Failed();
                     ADManager.ShowNativeBanner_Large(280, 250, 7, "large");
-                    add_counter++;
+                    ad_counter++;
                 }
 
-                print(game_failed.level_failed == a);
+                print(game_failed.level_failed);
 
                 failed_panel.SetActive (true);
 				pause_btn.SetActive (false);
@@ -435,22 +434,22 @@ public class game_manager : MonoBehaviour
 				if (train_selection.train == 1) {
 					cam2.SetActive (false);
 				}
-                if (add_counter == 0)
+                if (ad_counter == 0)
                 {
                     ADManager.Cleared();
                     ADManager.ShowNativeBanner_Large(280, 250, 7, "large");
-                    add_counter++;
+                    ad_counter++;
                 }
             }
 			if (game_failed.level_failed) {
-                if (add_counter == 0)
+                if (ad_counter == 0)
                 {
                     ADManager.Failed();
                     ADManager.ShowNativeBanner_Large(280, 250, 7, "large");
-                    add_counter++;
+                    ad_counter++;
                 }
 
-                print(game_failed.level_failed == a);
+                print(game_failed.level_failed);
 
 				failed_panel.SetActive (true);
 				pause_btn.SetActive (false);
