@@ -5,30 +5,30 @@ public class level_selection : MonoBehaviour {
 	
 	public GameObject loading_pan;
 	
-	private GameObject level2;
-	private GameObject level3;
-	private GameObject level4;
-	private GameObject level5;
+	private GameObject village_lock2;
+	private GameObject village_lock3;
+	private GameObject village_lock4;
+	private GameObject village_lock5;
 	
-	private GameObject level21;
-	private GameObject level22;
-	private GameObject level23;
-	private GameObject level24;
+	private GameObject iseland_lock2;
+	private GameObject iseland_lock3;
+	private GameObject iseland_lock4;
+	private GameObject iseland_lock5;
 	
-	private GameObject level31;
-	private GameObject level32;
-	private GameObject level33;
-	private GameObject level34;
+	private GameObject desert_lock2;
+	private GameObject desert_lock3;
+	private GameObject desert_lock4;
+	private GameObject desert_lock5;
 	
-	private GameObject level41;
-	private GameObject level42;
-	private GameObject level43;
-	private GameObject level44;
+	private GameObject city_lock2;
+	private GameObject city_lock3;
+	private GameObject city_lock4;
+	private GameObject city_lock5;
 	
-	private GameObject level51;
-	private GameObject level52;
-	private GameObject level53;
-	private GameObject level54;
+	private GameObject snow_lock2;
+	private GameObject snow_lock3;
+	private GameObject snow_lock4;
+	private GameObject snow_lock5;
 	
 	public GameObject v_scene;
 	public GameObject i_scene;
@@ -60,30 +60,30 @@ public class level_selection : MonoBehaviour {
 	void Start () {
 		ADManager.HideNativeBanner("Small2");
 		ADManager.ShowNativeBanner_Small(280,80,3,"Small");
-		level2=GameObject.Find ("loc_1");
-		level3=GameObject.Find ("loc_11");
-		level4=GameObject.Find ("loc_12");
-		level5=GameObject.Find ("loc_13");
+		village_lock2=GameObject.Find ("loc_1");
+		village_lock3=GameObject.Find ("loc_11");
+		village_lock4=GameObject.Find ("loc_12");
+		village_lock5=GameObject.Find ("loc_13");
 		
-		level21=GameObject.Find ("loc_2");
-		level22=GameObject.Find ("loc_21");
-		level23=GameObject.Find ("loc_22");
-		level24=GameObject.Find ("loc_23");
+		iseland_lock2=GameObject.Find ("loc_2");
+		iseland_lock3=GameObject.Find ("loc_21");
+		iseland_lock4=GameObject.Find ("loc_22");
+		iseland_lock5=GameObject.Find ("loc_23");
 		
-		level31=GameObject.Find ("loc_3");
-		level32=GameObject.Find ("loc_31");
-		level33=GameObject.Find ("loc_32");
-		level34=GameObject.Find ("loc_33");
+		desert_lock2=GameObject.Find ("loc_3");
+		desert_lock3=GameObject.Find ("loc_31");
+		desert_lock4=GameObject.Find ("loc_32");
+		desert_lock5=GameObject.Find ("loc_33");
 		
-		level41=GameObject.Find ("loc_4");
-		level42=GameObject.Find ("loc_41");
-		level43=GameObject.Find ("loc_42");
-		level44=GameObject.Find ("loc_43");
+		city_lock2=GameObject.Find ("loc_4");
+		city_lock3=GameObject.Find ("loc_41");
+		city_lock4=GameObject.Find ("loc_42");
+		city_lock5=GameObject.Find ("loc_43");
 		
-		level51=GameObject.Find ("loc_5");
-		level52=GameObject.Find ("loc_51");
-		level53=GameObject.Find ("loc_52");
-		level54=GameObject.Find ("loc_53");
+		snow_lock2=GameObject.Find ("loc_5");
+		snow_lock3=GameObject.Find ("loc_51");
+		snow_lock4=GameObject.Find ("loc_52");
+		snow_lock5=GameObject.Find ("loc_53");
 		
 		if(PlayerPrefs.GetInt ("mute")==0){ 
 			player_music.SetActive(true);
@@ -100,87 +100,87 @@ public class level_selection : MonoBehaviour {
 		if (Scene_selection.vilag_scene == true) {
 			
 			if (PlayerPrefs.GetInt ("g1") == 1) {
-				level2.SetActive (false);
+				village_lock2.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("g2") == 1) {
-				level3.SetActive (false);
+				village_lock3.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("g3") == 1) {
 				print ("4");
-				level4.SetActive (false);
+				village_lock4.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("g4") == 1) {
 				print ("5"); 
-				level5.SetActive (false);
+				village_lock5.SetActive (false);
 			}
 		}
 		
 		if (Scene_selection.iseland_scene == true) {
 			
 			if (PlayerPrefs.GetInt ("h1") == 1) {
-				level21.SetActive (false);
+				iseland_lock2.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("h2") == 1) {
-				level22.SetActive (false);
+				iseland_lock3.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("h3") == 1) {
 				print ("4");
-				level23.SetActive (false);
+				iseland_lock4.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("h4") == 1) {
 				print ("5"); 
-				level24.SetActive (false);
+				iseland_lock5.SetActive (false);
 			}
 		}
 		if (Scene_selection.desrt_scene == true) {
 			
 			if (PlayerPrefs.GetInt ("i1") == 1) {
-				level31.SetActive (false);
+				desert_lock2.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("i2") == 1) {
-				level32.SetActive (false);
+				desert_lock3.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("i3") == 1) {
 				print ("4");
-				level33.SetActive (false);
+				desert_lock4.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("i4") == 1) {
 				print ("5"); 
-				level34.SetActive (false);
+				desert_lock5.SetActive (false);
 			}
 		}
 		if (Scene_selection.city_scene == true) {
 			
 			if (PlayerPrefs.GetInt ("j1") == 1) {
-				level41.SetActive (false);
+				city_lock2.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("j2") == 1) {
-				level42.SetActive (false);
+				city_lock3.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("j3") == 1) {
 				print ("4");
-				level43.SetActive (false);
+				city_lock4.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("j4") == 1) {
 				print ("5"); 
-				level44.SetActive (false);
+				city_lock5.SetActive (false);
 			}
 		}
 		if (Scene_selection.snow_scene == true) {
 
 			if (PlayerPrefs.GetInt ("k1") == 1) {
-				level51.SetActive (false);
+				snow_lock2.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("k2") == 1) {
-				level52.SetActive (false);
+				snow_lock3.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("k3") == 1) {
 				print ("4");
-				level53.SetActive (false);
+				snow_lock4.SetActive (false);
 			}
 			if (PlayerPrefs.GetInt ("k4") == 1) {
 				print ("5"); 
-				level54.SetActive (false);
+				snow_lock5.SetActive (false);
 			}
 		} 
 	} 
