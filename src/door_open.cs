@@ -22,7 +22,7 @@ public class door_open : MonoBehaviour
     /// One counter per crossing so each whistle plays only once even though Update runs every
     /// frame.
     /// </summary>
-    int clip, clip1, clip2;
+    int whistle_count1, whistle_count2, whistle_count3;
     void Awake()
     {
     }
@@ -30,8 +30,8 @@ public class door_open : MonoBehaviour
     void Start()
     {
 
-        clip = 0;
-        clip1 = 0;
+        whistle_count1 = 0;
+        whistle_count2 = 0;
         animator = GetComponent<Animator>();
         animator.SetBool("in", false);
         rend = GetComponent<Renderer>();
@@ -53,10 +53,10 @@ public class door_open : MonoBehaviour
         // with its own start and stop flags.
         if (PlayerPrefs.GetInt("level") == 1 && triger.cross_road == true)
         {
-            if (clip < 1)
+            if (whistle_count1 < 1)
             {
                 ad.PlayOneShot(clip_one);
-                clip++;
+                whistle_count1++;
             }
             rend.sharedMaterial = mat[1];
             animator.SetBool("in", true);
@@ -71,10 +71,10 @@ public class door_open : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("level") == 2 && triger.cross_road == true)
         {
-            if (clip < 1)
+            if (whistle_count1 < 1)
             {
                 ad.PlayOneShot(clip_one);
-                clip++;
+                whistle_count1++;
             }
             rend.sharedMaterial = mat[1];
             animator.SetBool("in", true);
@@ -89,10 +89,10 @@ public class door_open : MonoBehaviour
         {
             if (triger.cross_road == true)
             {
-                if (clip < 1)
+                if (whistle_count1 < 1)
                 {
                     ad.PlayOneShot(clip_two);
-                    clip++;
+                    whistle_count1++;
                 }
                 rend.sharedMaterial = mat[1];
                 animator.SetBool("in", true);
@@ -107,10 +107,10 @@ public class door_open : MonoBehaviour
             // counter.
             if (alram_two.cross_road1 == true)
             {
-                if (clip1 < 1)
+                if (whistle_count2 < 1)
                 {
                     ad.PlayOneShot(clip_two);
-                    clip1++;
+                    whistle_count2++;
                 }
                 rend.sharedMaterial = mat[1];
                 animator.SetBool("in", true);
@@ -127,10 +127,10 @@ public class door_open : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("level") == 4 && triger.cross_road == true)
         {
-            if (clip < 1)
+            if (whistle_count1 < 1)
             {
                 ad.PlayOneShot(clip_one);
-                clip++;
+                whistle_count1++;
             }
             rend.sharedMaterial = mat[1];
             animator.SetBool("in", true);
@@ -145,10 +145,10 @@ public class door_open : MonoBehaviour
         {
             if (triger.cross_road == true)
             {
-                if (clip < 1)
+                if (whistle_count1 < 1)
                 {
                     ad.PlayOneShot(clip_two);
-                    clip++;
+                    whistle_count1++;
                 }
                 rend.sharedMaterial = mat[1];
                 animator.SetBool("in", true);
@@ -161,10 +161,10 @@ public class door_open : MonoBehaviour
             }
             if (alram_two.cross_road1 == true)
             {
-                if (clip1 < 1)
+                if (whistle_count2 < 1)
                 {
                     ad.PlayOneShot(clip_two);
-                    clip1++;
+                    whistle_count2++;
                 }
                 rend.sharedMaterial = mat[1];
                 animator.SetBool("in", true);
@@ -181,10 +181,10 @@ public class door_open : MonoBehaviour
             // Third crossing, level 5 only, started by triger3 and ended by point3.
             if (triger3.cross_road2  == true)
             {
-                if (clip2 < 1)
+                if (whistle_count3 < 1)
                 {
                     ad.PlayOneShot(clip_two);
-                    clip2++;
+                    whistle_count3++;
                 }
                 rend.sharedMaterial = mat[1];
                 animator.SetBool("in", true);
