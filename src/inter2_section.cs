@@ -13,7 +13,7 @@ public class inter2_section : MonoBehaviour
     public static bool inter2_cleared;
     public GameObject cam;
     public GameObject C3;
-    private GameObject C1;
+    private GameObject woman;
     /// <summary>
     /// count keeps the stop from firing again while the train stays at rest in the zone, which
     /// would restart the coroutine and show the passenger again.
@@ -27,8 +27,8 @@ public class inter2_section : MonoBehaviour
         inter2_cleared = false;
 
         // Finds the passenger while it is still active, then hides it until the train stops.
-        C1 = GameObject.Find("woman2");
-        C1.gameObject.SetActive(false);
+        woman = GameObject.Find("woman2");
+        woman.gameObject.SetActive(false);
     }
 
     // Update is called once per frame
@@ -51,7 +51,7 @@ public class inter2_section : MonoBehaviour
             {
 
 
-                C1.gameObject.SetActive(true);
+                woman.gameObject.SetActive(true);
                 print(inter2_cleared);
                 cam.SetActive(true);
                 inter3_man = true;

@@ -13,8 +13,8 @@ public class intermediate1_section : MonoBehaviour
     public static bool inter1_cleared;
 
 
-    private GameObject s1;
-    private GameObject s2;
+    private GameObject man;
+    private GameObject woman;
     public GameObject cam;
     public GameObject c1;
     private int count;
@@ -26,12 +26,12 @@ public class intermediate1_section : MonoBehaviour
 
         // Both passengers must be active when Find runs; they are hidden right after and shown
         // again when the train stops.
-        s1 = GameObject.Find("man1");
-        s2 = GameObject.Find("woman1");
+        man = GameObject.Find("man1");
+        woman = GameObject.Find("woman1");
 
 
-        s1.gameObject.SetActive(false);
-        s2.gameObject.SetActive(false);
+        man.gameObject.SetActive(false);
+        woman.gameObject.SetActive(false);
     }
 
     // Update is called once per frame
@@ -52,8 +52,8 @@ public class intermediate1_section : MonoBehaviour
             if (Slide.value == 0 && count < 1)
             {
                 cam.SetActive(true);
-                s1.gameObject.SetActive(true);
-                s2.gameObject.SetActive(true);
+                man.gameObject.SetActive(true);
+                woman.gameObject.SetActive(true);
                 print(inter1_cleared);
                 SLide.SetActive(false);
                 inter1_cleared = true;
