@@ -49,41 +49,31 @@ public class EnviornmentInstantiate : MonoBehaviour
             // nothing.
             if (whichSceneGenerator == 0)
             {
-                Vector3 vector = new Vector3(0f, 0f, -399.68f);
-
-                GameObject enviornment = Instantiate(enviornmentGenerator, vector, Quaternion.identity);
+                Instantiate(enviornmentGenerator, new Vector3(0f, 0f, -399.68f), Quaternion.identity);
 
                 counter++;
             }
             if (whichSceneGenerator == 1)
             {
-                Vector3 vector = new Vector3(0f, 0f, -85.0f);
-
-                GameObject enviornment = Instantiate(enviornmentGenerator, vector, Quaternion.identity);
+                Instantiate(enviornmentGenerator, new Vector3(0f, 0f, -85.0f), Quaternion.identity);
 
                 counter++;
             }
             if (whichSceneGenerator == 2)
             {
-                Vector3 vector = new Vector3(6.360001f, 4.888866f, -1143.5f);
-
-                GameObject enviornment = Instantiate(enviornmentGenerator, vector, Quaternion.identity);
+                Instantiate(enviornmentGenerator, new Vector3(6.360001f, 4.888866f, -1143.5f), Quaternion.identity);
 
                 counter++;
             }
             if (whichSceneGenerator == 3)
             {
-                Vector3 vector = new Vector3(53.51986f, -173.474f, -1089.729f);
-
-                GameObject enviornment = Instantiate(enviornmentGenerator, vector, Quaternion.identity);
+                Instantiate(enviornmentGenerator, new Vector3(53.51986f, -173.474f, -1089.729f), Quaternion.identity);
 
                 counter++;
             }
             if (whichSceneGenerator == 4)
             {
-                Vector3 vector = new Vector3(-5.616267f, 26.72933f, -2083.043f);
-
-                GameObject enviornment = Instantiate(enviornmentGenerator, vector, Quaternion.identity);
+                Instantiate(enviornmentGenerator, new Vector3(-5.616267f, 26.72933f, -2083.043f), Quaternion.identity);
 
                 counter++;
             }

@@ -31,9 +31,7 @@ public class act1 : MonoBehaviour
         if (other.gameObject.tag == VehicalTag)
         {
 
-            Vector3 vector = new Vector3(0f, 0f, -85.0f);
-
-            GameObject enviornment = Instantiate(enviornmentGenerator, vector, Quaternion.identity);
+            Instantiate(enviornmentGenerator, new Vector3(0f, 0f, -85.0f), Quaternion.identity);
 
 
         }
