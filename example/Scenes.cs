@@ -228,11 +228,11 @@ public static class Scenes
     }
 
     /// <summary>A level crossing: its start, its gate beside the track, its end, and the crossing train that runs across the track at the gate.</summary>
-    static void Crossing<TStart, TEnd, TTrain>(GameObject root, string k, float z, Slider slide)
+    static void Crossing<TStart, TEnd, TTrain>(GameObject root, string suffix, float z, Slider slide)
         where TStart : MonoBehaviour, new() where TEnd : MonoBehaviour, new() where TTrain : MonoBehaviour, new()
     {
         Zone(typeof(TStart).Name, root, z).AddComponent<TStart>();
-        var gate = Zone("gate" + k, root, z + 40, 6, 2);
+        var gate = Zone("gate" + suffix, root, z + 40, 6, 2);
         gate.AddComponent<Animator>();
         gate.AddComponent<Renderer>();
         var door = gate.AddComponent<door_open>();
@@ -243,10 +243,10 @@ public static class Scenes
         var train = Zone(typeof(TTrain).Name, root, z + 40, -20, 2);
         train.AddComponent<Rigidbody>();
         var runner = train.AddComponent<TTrain>();
-        var crossing = Place("crossing" + k, 0, z + 40, root);
-        var beyond = Place("crossing_end" + k, 20, z + 40, root);
+        var crossing = Place("crossing" + suffix, 0, z + 40, root);
+        var beyond = Place("crossing_end" + suffix, 20, z + 40, root);
         typeof(TTrain).GetField("Waypoints").SetValue(runner, new[] { crossing.transform, beyond.transform });
         typeof(TTrain).GetField("Slide").SetValue(runner, slide);
-        typeof(TTrain).GetField("explosion").SetValue(runner, Obj("explosion" + k, root, false));
+        typeof(TTrain).GetField("explosion").SetValue(runner, Obj("explosion" + suffix, root, false));
     }
 }
