@@ -76,8 +76,8 @@ public class game_manager : MonoBehaviour
 	    
 	   
 
-        // train_selection.train picks which player and camera pair is live; any value other than 0 or
-        // 1 leaves both inactive.
+        // train_selection.train picks which player and camera pair is live; any value other than 0
+        // or 1 leaves both inactive.
         if (train_selection.train == 0) {
 			player1.SetActive(true);
 			cam1.SetActive(true);
@@ -137,7 +137,8 @@ public class game_manager : MonoBehaviour
             current_level = 5;
         }
         // Writes current_level first and reads it straight back, so the stored level always equals
-        // current_level here; for example, with current_level at 5 only the level5 objects are enabled.
+        // current_level here; for example, with current_level at 5 only the level5 objects are
+        // enabled.
         PlayerPrefs.SetInt("level", current_level);
         if (PlayerPrefs.GetInt("level")==1)
         {
